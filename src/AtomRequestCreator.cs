@@ -1,0 +1,26 @@
+namespace CRM.Tools.ODataQueryDesigner
+{
+    using System;
+    using System.Net;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Ink;
+    using System.Windows.Media.Animation;
+    using System.Net.Browser;
+
+    public class AtomRequestCreator
+    {
+        public WebRequest CreateGET(Uri requestUri)
+        {
+            // Registers the client HTTP stack for this exact URI string before Create, so this
+            // request uses that stack.
+            WebRequest.RegisterPrefix(requestUri.OriginalString, WebRequestCreator.ClientHttp);
+
+            // Create and configure the request
+            var request = WebRequest.Create(requestUri) as HttpWebRequest;
+            request.Accept = "application/atom+xml, */*";
+
+            return request;
+        }
+    }
+}
