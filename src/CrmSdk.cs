@@ -300,6 +300,33 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk
     }
 
     /// <summary>
+    /// Contains the parts of an entity's metadata that a request retrieves.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.FlagsAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityFilters", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    public enum EntityFilters : int {
+
+        /// <summary>
+        /// The entity's own metadata.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Entity = 1,
+
+        /// <summary>
+        /// The entity's attributes.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Attributes = 2,
+
+        /// <summary>
+        /// The entity's relationships.
+        /// </summary>
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Relationships = 8,
+    }
+
+    /// <summary>
     /// BulkOperationSource
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

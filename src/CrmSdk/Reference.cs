@@ -512,4 +512,707 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Relationship", Namespace="http://schemas.microsoft.com/xrm/2011/Contracts")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class Relationship : object {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QueryBase", Namespace="http://schemas.microsoft.com/xrm/2011/Contracts")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class QueryBase : object {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Label", Namespace="http://schemas.microsoft.com/xrm/2011/Contracts")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class Label : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private LocalizedLabel UserLocalizedLabelField;
+        
+        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LocalizedLabel UserLocalizedLabel {
+            get {
+                return this.UserLocalizedLabelField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UserLocalizedLabelField, value) != true)) {
+                    this.UserLocalizedLabelField = value;
+                    this.RaisePropertyChanged("UserLocalizedLabel");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
+                do {
+                    propertyChangedHandler2 = propertyChangedHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
+                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
+                }
+                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
+                do {
+                    propertyChangedHandler2 = propertyChangedHandler;
+                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
+                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
+                }
+                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LocalizedLabel", Namespace="http://schemas.microsoft.com/xrm/2011/Contracts")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class LocalizedLabel : MetadataBase {
+        
+        private string LabelField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Label {
+            get {
+                return this.LabelField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LabelField, value) != true)) {
+                    this.LabelField = value;
+                    this.RaisePropertyChanged("Label");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class EntityMetadata : MetadataBase {
+        
+        private System.Collections.ObjectModel.ObservableCollection<AttributeMetadata> AttributesField;
+        
+        private string LogicalNameField;
+        
+        private System.Collections.ObjectModel.ObservableCollection<ManyToManyRelationshipMetadata> ManyToManyRelationshipsField;
+        
+        private System.Collections.ObjectModel.ObservableCollection<OneToManyRelationshipMetadata> ManyToOneRelationshipsField;
+        
+        private System.Collections.ObjectModel.ObservableCollection<OneToManyRelationshipMetadata> OneToManyRelationshipsField;
+        
+        private string SchemaNameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.ObjectModel.ObservableCollection<AttributeMetadata> Attributes {
+            get {
+                return this.AttributesField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AttributesField, value) != true)) {
+                    this.AttributesField = value;
+                    this.RaisePropertyChanged("Attributes");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LogicalName {
+            get {
+                return this.LogicalNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LogicalNameField, value) != true)) {
+                    this.LogicalNameField = value;
+                    this.RaisePropertyChanged("LogicalName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.ObjectModel.ObservableCollection<ManyToManyRelationshipMetadata> ManyToManyRelationships {
+            get {
+                return this.ManyToManyRelationshipsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ManyToManyRelationshipsField, value) != true)) {
+                    this.ManyToManyRelationshipsField = value;
+                    this.RaisePropertyChanged("ManyToManyRelationships");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.ObjectModel.ObservableCollection<OneToManyRelationshipMetadata> ManyToOneRelationships {
+            get {
+                return this.ManyToOneRelationshipsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ManyToOneRelationshipsField, value) != true)) {
+                    this.ManyToOneRelationshipsField = value;
+                    this.RaisePropertyChanged("ManyToOneRelationships");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.ObjectModel.ObservableCollection<OneToManyRelationshipMetadata> OneToManyRelationships {
+            get {
+                return this.OneToManyRelationshipsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.OneToManyRelationshipsField, value) != true)) {
+                    this.OneToManyRelationshipsField = value;
+                    this.RaisePropertyChanged("OneToManyRelationships");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SchemaName {
+            get {
+                return this.SchemaNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SchemaNameField, value) != true)) {
+                    this.SchemaNameField = value;
+                    this.RaisePropertyChanged("SchemaName");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class AttributeMetadata : MetadataBase {
+        
+        private string AttributeOfField;
+        
+        private System.Nullable<AttributeTypeCode> AttributeTypeField;
+        
+        private Label DisplayNameField;
+        
+        private string EntityLogicalNameField;
+        
+        private string SchemaNameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AttributeOf {
+            get {
+                return this.AttributeOfField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AttributeOfField, value) != true)) {
+                    this.AttributeOfField = value;
+                    this.RaisePropertyChanged("AttributeOf");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<AttributeTypeCode> AttributeType {
+            get {
+                return this.AttributeTypeField;
+            }
+            set {
+                if ((this.AttributeTypeField.Equals(value) != true)) {
+                    this.AttributeTypeField = value;
+                    this.RaisePropertyChanged("AttributeType");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Label DisplayName {
+            get {
+                return this.DisplayNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DisplayNameField, value) != true)) {
+                    this.DisplayNameField = value;
+                    this.RaisePropertyChanged("DisplayName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string EntityLogicalName {
+            get {
+                return this.EntityLogicalNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.EntityLogicalNameField, value) != true)) {
+                    this.EntityLogicalNameField = value;
+                    this.RaisePropertyChanged("EntityLogicalName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SchemaName {
+            get {
+                return this.SchemaNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SchemaNameField, value) != true)) {
+                    this.SchemaNameField = value;
+                    this.RaisePropertyChanged("SchemaName");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BooleanAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class BooleanAttributeMetadata : AttributeMetadata {
+        
+        private BooleanOptionSetMetadata OptionSetField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public BooleanOptionSetMetadata OptionSet {
+            get {
+                return this.OptionSetField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.OptionSetField, value) != true)) {
+                    this.OptionSetField = value;
+                    this.RaisePropertyChanged("OptionSet");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EnumAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class EnumAttributeMetadata : AttributeMetadata {
+        
+        private OptionSetMetadata OptionSetField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OptionSetMetadata OptionSet {
+            get {
+                return this.OptionSetField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.OptionSetField, value) != true)) {
+                    this.OptionSetField = value;
+                    this.RaisePropertyChanged("OptionSet");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PicklistAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class PicklistAttributeMetadata : EnumAttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StateAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class StateAttributeMetadata : EnumAttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StatusAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class StatusAttributeMetadata : EnumAttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="EntityNameAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class EntityNameAttributeMetadata : EnumAttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BigIntAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class BigIntAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DateTimeAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class DateTimeAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DecimalAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class DecimalAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DoubleAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class DoubleAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="IntegerAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class IntegerAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LookupAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class LookupAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ManagedPropertyAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class ManagedPropertyAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MemoAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class MemoAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MoneyAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class MoneyAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StringAttributeMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class StringAttributeMetadata : AttributeMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OptionSetMetadataBase", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class OptionSetMetadataBase : MetadataBase {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="BooleanOptionSetMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class BooleanOptionSetMetadata : OptionSetMetadataBase {
+        
+        private OptionMetadata FalseOptionField;
+        
+        private OptionMetadata TrueOptionField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OptionMetadata FalseOption {
+            get {
+                return this.FalseOptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FalseOptionField, value) != true)) {
+                    this.FalseOptionField = value;
+                    this.RaisePropertyChanged("FalseOption");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public OptionMetadata TrueOption {
+            get {
+                return this.TrueOptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.TrueOptionField, value) != true)) {
+                    this.TrueOptionField = value;
+                    this.RaisePropertyChanged("TrueOption");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OptionSetMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class OptionSetMetadata : OptionSetMetadataBase {
+        
+        private System.Collections.ObjectModel.ObservableCollection<OptionMetadata> OptionsField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.ObjectModel.ObservableCollection<OptionMetadata> Options {
+            get {
+                return this.OptionsField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.OptionsField, value) != true)) {
+                    this.OptionsField = value;
+                    this.RaisePropertyChanged("Options");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OptionMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class OptionMetadata : MetadataBase {
+        
+        private Label LabelField;
+        
+        private System.Nullable<int> ValueField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Label Label {
+            get {
+                return this.LabelField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LabelField, value) != true)) {
+                    this.LabelField = value;
+                    this.RaisePropertyChanged("Label");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Value {
+            get {
+                return this.ValueField;
+            }
+            set {
+                if ((this.ValueField.Equals(value) != true)) {
+                    this.ValueField = value;
+                    this.RaisePropertyChanged("Value");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StateOptionMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class StateOptionMetadata : OptionMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StatusOptionMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class StatusOptionMetadata : OptionMetadata {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ManagedPropertyMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class ManagedPropertyMetadata : MetadataBase {
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RelationshipMetadataBase", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class RelationshipMetadataBase : MetadataBase {
+        
+        private System.Nullable<bool> IsValidForAdvancedFindField;
+        
+        private string SchemaNameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<bool> IsValidForAdvancedFind {
+            get {
+                return this.IsValidForAdvancedFindField;
+            }
+            set {
+                if ((this.IsValidForAdvancedFindField.Equals(value) != true)) {
+                    this.IsValidForAdvancedFindField = value;
+                    this.RaisePropertyChanged("IsValidForAdvancedFind");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string SchemaName {
+            get {
+                return this.SchemaNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.SchemaNameField, value) != true)) {
+                    this.SchemaNameField = value;
+                    this.RaisePropertyChanged("SchemaName");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OneToManyRelationshipMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class OneToManyRelationshipMetadata : RelationshipMetadataBase {
+        
+        private string ReferencedEntityField;
+        
+        private string ReferencingEntityField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ReferencedEntity {
+            get {
+                return this.ReferencedEntityField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReferencedEntityField, value) != true)) {
+                    this.ReferencedEntityField = value;
+                    this.RaisePropertyChanged("ReferencedEntity");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ReferencingEntity {
+            get {
+                return this.ReferencingEntityField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ReferencingEntityField, value) != true)) {
+                    this.ReferencingEntityField = value;
+                    this.RaisePropertyChanged("ReferencingEntity");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ManyToManyRelationshipMetadata", Namespace="http://schemas.microsoft.com/xrm/2011/Metadata")]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class ManyToManyRelationshipMetadata : RelationshipMetadataBase {
+        
+        private string Entity1LogicalNameField;
+        
+        private string Entity2LogicalNameField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Entity1LogicalName {
+            get {
+                return this.Entity1LogicalNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Entity1LogicalNameField, value) != true)) {
+                    this.Entity1LogicalNameField = value;
+                    this.RaisePropertyChanged("Entity1LogicalName");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Entity2LogicalName {
+            get {
+                return this.Entity2LogicalNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.Entity2LogicalNameField, value) != true)) {
+                    this.Entity2LogicalNameField = value;
+                    this.RaisePropertyChanged("Entity2LogicalName");
+                }
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://schemas.microsoft.com/xrm/2011/Contracts/Services", ConfigurationName="CrmSdk.IOrganizationService")]
+    public interface IOrganizationService {
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://schemas.microsoft.com/xrm/2011/Contracts/Services/IOrganizationService/Execute", ReplyAction="http://schemas.microsoft.com/xrm/2011/Contracts/Services/IOrganizationService/ExecuteResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(OrganizationServiceFault), Action="http://schemas.microsoft.com/xrm/2011/Contracts/Services/IOrganizationService/ExecuteOrganizationServiceFaultFault", Name="OrganizationServiceFault", Namespace="http://schemas.microsoft.com/xrm/2011/Contracts")]
+        System.IAsyncResult BeginExecute(OrganizationRequest request, System.AsyncCallback callback, object asyncState);
+        
+        OrganizationResponse EndExecute(System.IAsyncResult result);
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class ExecuteCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public ExecuteCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public OrganizationResponse Result {
+            get {
+                base.RaiseExceptionIfNecessary();
+                return ((OrganizationResponse)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class OrganizationServiceClient : System.ServiceModel.ClientBase<IOrganizationService>, IOrganizationService {
+        
+        private BeginOperationDelegate onBeginExecuteDelegate;
+        
+        private EndOperationDelegate onEndExecuteDelegate;
+        
+        private System.Threading.SendOrPostCallback onExecuteCompletedDelegate;
+        
+        public OrganizationServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
+        public event System.EventHandler<ExecuteCompletedEventArgs> ExecuteCompleted;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        System.IAsyncResult IOrganizationService.BeginExecute(OrganizationRequest request, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginExecute(request, callback, asyncState);
+        }
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+        OrganizationResponse IOrganizationService.EndExecute(System.IAsyncResult result) {
+            return base.Channel.EndExecute(result);
+        }
+        
+        private System.IAsyncResult OnBeginExecute(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            OrganizationRequest request = ((OrganizationRequest)(inValues[0]));
+            return ((IOrganizationService)(this)).BeginExecute(request, callback, asyncState);
+        }
+        
+        private object[] OnEndExecute(System.IAsyncResult result) {
+            OrganizationResponse retVal = ((IOrganizationService)(this)).EndExecute(result);
+            return new object[] {
+                    retVal};
+        }
+        
+        private void OnExecuteCompleted(object state) {
+            if ((this.ExecuteCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.ExecuteCompleted(this, new ExecuteCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void ExecuteAsync(OrganizationRequest request) {
+            if ((this.onBeginExecuteDelegate == null)) {
+                this.onBeginExecuteDelegate = new BeginOperationDelegate(this.OnBeginExecute);
+            }
+            if ((this.onEndExecuteDelegate == null)) {
+                this.onEndExecuteDelegate = new EndOperationDelegate(this.OnEndExecute);
+            }
+            if ((this.onExecuteCompletedDelegate == null)) {
+                this.onExecuteCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnExecuteCompleted);
+            }
+            base.InvokeAsync(this.onBeginExecuteDelegate, new object[] {
+                        request}, this.onEndExecuteDelegate, this.onExecuteCompletedDelegate, null);
+        }
+    }
 }
