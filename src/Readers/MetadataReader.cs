@@ -244,9 +244,9 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
 
                 if (responseResults.ManyToManyRelationships != null)
                 {
-                    // For many-to-many relationships Entity2LogicalName is recorded as the related
-                    // entity, whichever side this entity is on.
-                    var query = from a in responseResults.ManyToManyRelationships orderby a.SchemaName where a.IsValidForAdvancedFind.Value.Equals(true) select new { a.SchemaName, EntityLogicalName = a.Entity2LogicalName };
+                    // For many-to-many relationships the related entity is the other side from
+                    // this entity.
+                    var query = from a in responseResults.ManyToManyRelationships orderby a.SchemaName where a.IsValidForAdvancedFind.Value.Equals(true) select new { a.SchemaName, EntityLogicalName = a.Entity1LogicalName == entity.LogicalName ? a.Entity2LogicalName : a.Entity1LogicalName };
                     foreach (var a in query)
                     {
                         entity.Relationships_ManyToMany.Add(new RelationshipClass(a.SchemaName, a.EntityLogicalName));
