@@ -513,9 +513,8 @@ namespace CRM.Tools.ODataQueryDesigner
                 orderByList.Add(SelectedSortBy2Attribute.SchemaName + " " + SortBy2Direction.ToString());
             }
 
-            // Filters are only written out when there are at least two entries, so a single filter
-            // on its own adds no $filter clause.
-            if (Entity.Filters.Count > 1)
+            // Entries without a field, such as the trailing blank row, are skipped below.
+            if (Entity.Filters.Count > 0)
             {
                 string filterText;
                 string attributeName = "";
@@ -607,17 +606,18 @@ namespace CRM.Tools.ODataQueryDesigner
                     int nextIndex = Entity.Filters.IndexOf(filter) + 1;
                     bool hasNextFilter = Entity.Filters.Count > nextIndex && Entity.Filters[nextIndex].SelectedAttribute != null;
 
-                    // For the filter that closes a group, the group's operator joins the whole
-                    // group to what follows. Inside a group, each filter's own LogicalOperator is
-                    // used instead.
+                    // Inside a group, the group's operator joins its members. The filter that
+                    // closes a group joins the whole group to what follows by its own
+                    // LogicalOperator, as an ungrouped filter does.
                     if (filter.IsFinalGroupAttribute)
                     {
                         filterText += ")";
-                        if (hasNextFilter) filterText += filter.GroupLogicalOperator == "AND" ? " and " : " or ";
+                        if (hasNextFilter) filterText += filter.LogicalOperator == "AND" ? " and " : " or ";
                     }
                     else
                     {
-                        if (hasNextFilter) filterText += filter.LogicalOperator == "AND" ? " and " : " or ";
+                        string logicalOperator = string.IsNullOrEmpty(filter.GroupLogicalOperator) ? filter.LogicalOperator : filter.GroupLogicalOperator;
+                        if (hasNextFilter) filterText += logicalOperator == "AND" ? " and " : " or ";
                     }
                     filterList.Add(filterText);
                 }
