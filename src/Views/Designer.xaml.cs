@@ -7,7 +7,7 @@ namespace CRM.Tools.ODataQueryDesigner.Views
     public partial class Designer : Page
     {
         /// <summary>
-        /// The page has only an empty layout grid, and its navigation hook does nothing.
+        /// The page's data context comes from MEFedMVVM's locator; its navigation hook does nothing.
         /// </summary>
         public Designer()
         {
