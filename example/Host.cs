@@ -45,5 +45,13 @@ namespace CRM.Tools.ODataQueryDesigner.Example
             }
             return true;
         }
+
+        /// <summary>
+        /// Waits until both the Atom and the JSON reply of an execution are in.
+        /// </summary>
+        public bool WaitForResults()
+        {
+            return WaitFor(() => ViewModel.ATOMResultXml.Length > 0 && ViewModel.JSONResultXml.Length > 0 && ViewModel.IsAllowedToOpenBrowser);
+        }
     }
 }

@@ -38,7 +38,7 @@ namespace CRM.Tools.ODataQueryDesigner.Example
             if (!designer.IsAllowedToExecuteREST)
                 return Fail("The query is too long to execute.");
             designer.Execute_Click.Execute(null);
-            if (!host.WaitFor(() => designer.ATOMResultXml.Length > 0 && designer.JSONResultXml.Length > 0 && designer.IsAllowedToOpenBrowser))
+            if (!host.WaitForResults())
                 return Fail("The data service did not answer.");
             Console.WriteLine("Result: " + designer.ResultXml);
             Console.WriteLine("Atom:");

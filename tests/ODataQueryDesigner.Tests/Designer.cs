@@ -53,9 +53,8 @@ namespace ODataQueryDesigner.Tests
 
         public static void Execute(Host host)
         {
-            QueryDesignerViewModel designer = host.ViewModel;
-            designer.Execute_Click.Execute(null);
-            Assert.True(host.WaitFor(() => designer.ATOMResultXml.Length > 0 && designer.JSONResultXml.Length > 0 && designer.IsAllowedToOpenBrowser));
+            host.ViewModel.Execute_Click.Execute(null);
+            Assert.True(host.WaitForResults());
         }
     }
 }
