@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Windows;
 using System.Windows.Data;
 
 using MEFedMVVM.Common;
@@ -270,9 +271,8 @@ namespace CRM.Tools.ODataQueryDesigner
                     {
                         switch (this._attributeSelected.AttributeType)
                         {
-                            // Boolean and option set types are listed here as well, so for them
-                            // the text box and the option list are both reported Visible.
-                            case AttributeTypeCode.Boolean:
+                            // Boolean and option set types take their value from the option
+                            // list alone, so they are not listed here.
                             case AttributeTypeCode.BigInt:
                             case AttributeTypeCode.CalendarRules:
                             case AttributeTypeCode.Customer:
@@ -287,9 +287,6 @@ namespace CRM.Tools.ODataQueryDesigner
                             case AttributeTypeCode.Money:
                             case AttributeTypeCode.Owner:
                             case AttributeTypeCode.PartyList:
-                            case AttributeTypeCode.Picklist:
-                            case AttributeTypeCode.State:
-                            case AttributeTypeCode.Status:
                             case AttributeTypeCode.String:
                             case AttributeTypeCode.Uniqueidentifier:
                             case AttributeTypeCode.Virtual:
@@ -467,8 +464,10 @@ namespace CRM.Tools.ODataQueryDesigner
         {
             if (value == null || parameter == null)
                 return value;
-            // Parsing ignores case; this is reached with both inputs present, so ConvertBack turns
-            // any non-null value, including false, into the parameter's enum value.
+            // Parsing ignores case. Only a checked button sets its enum value back; a button that
+            // another one unchecks sends false, which sets nothing.
+            if (!true.Equals(value))
+                return DependencyProperty.UnsetValue;
             return Enum.Parse(targetType, (string)parameter, true);
         }
     }

@@ -17,6 +17,8 @@ namespace ODataQueryDesigner.Tests
             Assert.Equal(true, converter.Convert(SortDirection.desc, typeof(bool), "desc", CultureInfo.InvariantCulture));
             Assert.Equal(false, converter.Convert(SortDirection.asc, typeof(bool), "desc", CultureInfo.InvariantCulture));
             Assert.Equal(SortDirection.desc, converter.ConvertBack(true, typeof(SortDirection), "desc", CultureInfo.InvariantCulture));
+            // The button that another one unchecks sends false back: that sets no direction.
+            Assert.IsNotType<SortDirection>(converter.ConvertBack(false, typeof(SortDirection), "desc", CultureInfo.InvariantCulture));
         }
 
         [Fact]
