@@ -1202,6 +1202,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         }
         
         public void ExecuteAsync(OrganizationRequest request) {
+            this.ExecuteAsync(request, null);
+        }
+        
+        public void ExecuteAsync(OrganizationRequest request, object userState) {
             if ((this.onBeginExecuteDelegate == null)) {
                 this.onBeginExecuteDelegate = new BeginOperationDelegate(this.OnBeginExecute);
             }
@@ -1212,7 +1216,7 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
                 this.onExecuteCompletedDelegate = new System.Threading.SendOrPostCallback(this.OnExecuteCompleted);
             }
             base.InvokeAsync(this.onBeginExecuteDelegate, new object[] {
-                        request}, this.onEndExecuteDelegate, this.onExecuteCompletedDelegate, null);
+                        request}, this.onEndExecuteDelegate, this.onExecuteCompletedDelegate, userState);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
                 request.Parameters.Add(new DataModel.KeyValuePair<string, object>("RetrieveAsIfPublished", false));
 
                 serviceProxy.ExecuteCompleted += this.ExecuteRetrieveEntities_ExecuteCompleted;
-                serviceProxy.ExecuteAsync(request);
+                serviceProxy.ExecuteAsync(request, this._entities);
             }
             catch (FaultException<OrganizationServiceFault> ex)
             {
@@ -128,8 +128,9 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
                 foreach (var a in query)
                 {
                     // The entity set name used by the data service is the schema name plus "Set",
-                    // so "Account" becomes "AccountSet". Entities are listed in schema-name order.
-                    this._entities.Add(new EntityClass(a.SchemaName + "Set", a.LogicalName));
+                    // so "Account" becomes "AccountSet". Entities are listed in schema-name order,
+                    // in the collection that the GetEntities call of this reply returned.
+                    ((ObservableCollection<EntityClass>)response.UserState).Add(new EntityClass(a.SchemaName + "Set", a.LogicalName));
                 }
             }
             catch (FaultException<OrganizationServiceFault> ex)
@@ -169,7 +170,7 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
                 request.Parameters.Add(new DataModel.KeyValuePair<string, object>("RetrieveAsIfPublished", false));
 
                 serviceProxy.ExecuteCompleted += this.ExecuteRetrieveEntity_ExecuteCompleted;
-                serviceProxy.ExecuteAsync(request);
+                serviceProxy.ExecuteAsync(request, this._entity);
             }
             catch (FaultException<OrganizationServiceFault> ex)
             {
@@ -186,9 +187,9 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
         {
             try
             {
-                // The callback fills whatever _entity holds when it runs. If GetEntity is called
-                // again before an earlier reply arrives, that reply lands in the newer entity.
-                EntityClass entity = this._entity;
+                // The callback fills the entity that the GetEntity call of this reply returned,
+                // even when GetEntity was called again before this reply arrived.
+                EntityClass entity = (EntityClass)response.UserState;
 
                 var responseResults = (EntityMetadata)response.Result.Results[0].Value;
                 if (responseResults.Attributes != null)

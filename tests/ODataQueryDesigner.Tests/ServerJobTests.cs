@@ -10,6 +10,8 @@ namespace ODataQueryDesigner.Tests
     // Jobs 1, 2, 9 and 10: what the designer reads from and sends to the CRM server.
     public class ServerJobTests
     {
+        private static readonly string[] AccountFields = { "AccountId", "AccountNumber", "Address1_Latitude", "CreatedOn", "Description", "DoNotEMail", "ExchangeRate", "IndustryCode", "Name", "NumberOfEmployees", "OwnerId", "ParentAccountId", "Revenue", "StateCode", "StatusCode" };
+
         [Fact]
         public void EntityList_HoldsTheOrganizationsEntitySetsInSchemaNameOrder()
         {
@@ -24,7 +26,7 @@ namespace ODataQueryDesigner.Tests
         {
             QueryDesignerViewModel designer = Designer.Open("account").ViewModel;
 
-            string[] fields = { "AccountId", "AccountNumber", "Address1_Latitude", "CreatedOn", "Description", "DoNotEMail", "ExchangeRate", "IndustryCode", "Name", "NumberOfEmployees", "OwnerId", "ParentAccountId", "Revenue", "StateCode", "StatusCode" };
+            string[] fields = AccountFields;
             Assert.Equal(new[] { "(Select All)" }.Concat(fields), designer.AttributeList.Select(a => a.SchemaName));
             Assert.Equal(fields, designer.SortByAttributesList.Select(a => a.SchemaName));
             FilterClass row = Assert.Single(designer.FiltersList);
@@ -33,6 +35,20 @@ namespace ODataQueryDesigner.Tests
             Assert.Empty(designer.ManyToOne_RelationshipList);
             Assert.Equal(new[] { "accountleads_association:lead" }, designer.ManyToMany_RelationshipList.Select(r => r.SchemaName + ":" + r.EntityLogicalName));
             Assert.Equal(Designer.DataServiceUrl + "/AccountSet?", designer.ODataQuery);
+        }
+
+        [Fact]
+        public void PickingAnotherEntityBeforeTheFirstReply_LoadsOnlyItsOwnFields()
+        {
+            Host host = Designer.Start();
+            QueryDesignerViewModel designer = host.ViewModel;
+            designer.SelectedEntity = designer.EntityList.Single(e => e.LogicalName == "contact");
+            EntityClass contact = designer.Entity;
+            designer.SelectedEntity = designer.EntityList.Single(e => e.LogicalName == "account");
+
+            Assert.True(host.WaitFor(() => contact.Attributes.Count > 0 && designer.AttributeList.Count > 0));
+            Assert.Equal(new[] { "(Select All)" }.Concat(AccountFields), designer.AttributeList.Select(a => a.SchemaName));
+            Assert.Single(designer.FiltersList);
         }
 
         [Fact]
