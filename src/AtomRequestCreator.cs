@@ -12,9 +12,9 @@ namespace CRM.Tools.ODataQueryDesigner
     {
         public WebRequest CreateGET(Uri requestUri)
         {
-            // Registers the client HTTP stack for this exact URI string before Create, so this
-            // request uses that stack.
-            WebRequest.RegisterPrefix(requestUri.OriginalString, WebRequestCreator.ClientHttp);
+            // Registers the client HTTP stack for this URI's scheme before Create, so this
+            // request uses that stack; a scheme already registered is not added again.
+            WebRequest.RegisterPrefix(requestUri.Scheme + "://", WebRequestCreator.ClientHttp);
 
             // Create and configure the request
             var request = WebRequest.Create(requestUri) as HttpWebRequest;

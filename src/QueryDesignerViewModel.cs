@@ -260,12 +260,10 @@ namespace CRM.Tools.ODataQueryDesigner
                 // on the relationship. The false argument is passed, unlike the true used for the
                 // main entity.
                 if (_selectedOneToManyRelationship != null && _selectedOneToManyRelationship.Entity == null)
-                    _selectedOneToManyRelationship.Entity = _dataReader.GetEntity(_selectedOneToManyRelationship.EntityLogicalName, false);
-                if (_selectedOneToManyRelationship != null)
                 {
-                    // Every time the same relationship is selected again, another set of handlers
-                    // is added to its cached Entity. The loops set the same values each time, so
-                    // the extra handlers repeat work but give the same result.
+                    _selectedOneToManyRelationship.Entity = _dataReader.GetEntity(_selectedOneToManyRelationship.EntityLogicalName, false);
+                    // The handlers are added once, when the related entity is loaded; selecting
+                    // the same relationship again reuses its cached Entity and its handlers.
                     _selectedOneToManyRelationship.Entity.AllAttributesSelectedEvent += (o, a) =>
                     {
                         foreach (AttributeClass attribute in _selectedOneToManyRelationship.Entity.Attributes)
@@ -312,9 +310,8 @@ namespace CRM.Tools.ODataQueryDesigner
             {
                 _selectedManyToOneRelationship = value;
                 if (_selectedManyToOneRelationship != null && _selectedManyToOneRelationship.Entity == null)
-                    _selectedManyToOneRelationship.Entity = _dataReader.GetEntity(_selectedManyToOneRelationship.EntityLogicalName, false);
-                if (_selectedManyToOneRelationship != null)
                 {
+                    _selectedManyToOneRelationship.Entity = _dataReader.GetEntity(_selectedManyToOneRelationship.EntityLogicalName, false);
                     _selectedManyToOneRelationship.Entity.AllAttributesSelectedEvent += (o, a) =>
                     {
                         foreach (AttributeClass attribute in _selectedManyToOneRelationship.Entity.Attributes)
@@ -361,9 +358,8 @@ namespace CRM.Tools.ODataQueryDesigner
             {
                 _selectedManyToManyRelationship = value;
                 if (_selectedManyToManyRelationship != null && _selectedManyToManyRelationship.Entity == null)
-                    _selectedManyToManyRelationship.Entity = _dataReader.GetEntity(_selectedManyToManyRelationship.EntityLogicalName, false);
-                if (_selectedManyToManyRelationship != null)
                 {
+                    _selectedManyToManyRelationship.Entity = _dataReader.GetEntity(_selectedManyToManyRelationship.EntityLogicalName, false);
                     _selectedManyToManyRelationship.Entity.AllAttributesSelectedEvent += (o, a) =>
                     {
                         foreach (AttributeClass attribute in _selectedManyToManyRelationship.Entity.Attributes)
@@ -758,9 +754,11 @@ namespace CRM.Tools.ODataQueryDesigner
                 {
                     try
                     {
-                        WebResponse response = getRequest.EndGetResponse(asResult);
-                        StreamReader reader = new StreamReader(response.GetResponseStream());
-                        ATOMResultXml.Append(reader.ReadToEnd());
+                        using (WebResponse response = getRequest.EndGetResponse(asResult))
+                        using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                        {
+                            ATOMResultXml.Append(reader.ReadToEnd());
+                        }
                         ResultXml = "Successful";
                         IsAllowedToOpenBrowser = true;
                         OnPropertyChanged(() => ResultXml);
@@ -793,9 +791,11 @@ namespace CRM.Tools.ODataQueryDesigner
                 {
                     try
                     {
-                        WebResponse response = getRequest.EndGetResponse(asResult);
-                        StreamReader reader = new StreamReader(response.GetResponseStream());
-                        JSONResultXml.Append(reader.ReadToEnd());
+                        using (WebResponse response = getRequest.EndGetResponse(asResult))
+                        using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                        {
+                            JSONResultXml.Append(reader.ReadToEnd());
+                        }
                         ResultXml = "Successful";
                         IsAllowedToOpenBrowser = true;
                         OnPropertyChanged(() => ResultXml);
