@@ -18,8 +18,6 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         
         private int CanUpdateField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid AttributeId {
             get {
@@ -72,31 +70,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -123,8 +100,6 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         private string MessageField;
         
         private System.DateTime TimestampField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int ErrorCode {
@@ -178,31 +153,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -284,8 +238,6 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         
         private string RequestNameField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public ParameterCollection Parameters {
             get {
@@ -325,31 +277,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -372,8 +303,6 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         private string ResponseNameField;
         
         private ParameterCollection ResultsField;
-        
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string ResponseName {
@@ -401,31 +330,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -467,8 +375,6 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         
         private System.Nullable<System.Guid> MetadataIdField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Nullable<System.Guid> MetadataId {
             get {
@@ -482,31 +388,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
@@ -532,8 +417,6 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
         
         private LocalizedLabel UserLocalizedLabelField;
         
-        private System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent;
-        
         [System.Runtime.Serialization.DataMemberAttribute()]
         public LocalizedLabel UserLocalizedLabel {
             get {
@@ -547,31 +430,10 @@ namespace CRM.Tools.ODataQueryDesigner.CrmSdk {
             }
         }
         
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            add {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler2;
-                do {
-                    propertyChangedHandler2 = propertyChangedHandler;
-                    System.ComponentModel.PropertyChangedEventHandler newPropertyChangedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(propertyChangedHandler2, value)));
-                    propertyChangedHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, newPropertyChangedHandler, propertyChangedHandler2);
-                }
-                    while ((object.ReferenceEquals(propertyChangedHandler, propertyChangedHandler2) != true));
-            }
-        }
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
