@@ -21,7 +21,7 @@ namespace CRM.Tools.ODataQueryDesigner
         {
             // The cast throws if obj is not an AttributeClass. A null SchemaName sorts before any
             // non-null one.
-            return string.Compare(this.SchemaName != null ? this.SchemaName : null, ((AttributeClass)obj).SchemaName != null ? ((AttributeClass)obj).SchemaName : null);
+            return string.Compare(this.SchemaName, ((AttributeClass)obj).SchemaName);
         }
 
         public AttributeClass(AttributeMetadata Attribute)

@@ -16,7 +16,7 @@ namespace CRM.Tools.ODataQueryDesigner
         private AttributeClass _attributeSelected;
         private ObservableCollection<AttributeTextValue> _attributeValues;
         private ObservableCollection<string> _filterOperators;
-        private string _filterOperator { get; set; }
+        private string _filterOperator;
         public string LogicalOperator { get; set; }
         public string[] LogicalOperators { get; set; }
 
@@ -28,7 +28,7 @@ namespace CRM.Tools.ODataQueryDesigner
         public bool IsSelected { get; set; }
         public bool IsPrimaryGroupAttribute { get; set; }
         public bool IsFinalGroupAttribute { get; set; }
-        public string _groupLogicalOperator = null;
+        private string _groupLogicalOperator;
 
 
         #region Properties and Methods
@@ -503,21 +503,15 @@ namespace CRM.Tools.ODataQueryDesigner
             object returnVal = value;
             if (value != null)
                 if (value.GetType() == typeof(AttributeClass))
-                    returnVal = ((AttributeClass)value) != null ? ((AttributeClass)value).SchemaName : string.Empty;
+                    returnVal = ((AttributeClass)value).SchemaName;
 
             return returnVal;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            object returnVal = value;
             // For ConvertBack every value is returned unchanged, including EntityClass instances.
-            if (value != null)
-                if (value.GetType() == typeof(EntityClass))
-                {
-                }
-
-            return returnVal;
+            return value;
         }
         #endregion
     }
