@@ -11,7 +11,7 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
     /// <summary>
     /// Exported for both design time and run time, so the designer can resolve this reader too.
     /// </summary>
-    [ExportService(ServiceType.Both, typeof(Readers.IMetadataReader))]
+    [ExportService(ServiceType.Both, typeof(IMetadataReader))]
     public class MetadataReader : IMetadataReader
     {
         /// <summary>
@@ -165,7 +165,7 @@ namespace CRM.Tools.ODataQueryDesigner.Readers
                 else
                     request.Parameters.Add(new DataModel.KeyValuePair<string, object>("EntityFilters", EntityFilters.Attributes));
                 // Dummy guid
-                request.Parameters.Add(new DataModel.KeyValuePair<string, object>("MetadataId", new Guid("00000000-0000-0000-0000-000000000000")));
+                request.Parameters.Add(new DataModel.KeyValuePair<string, object>("MetadataId", Guid.Empty));
                 // Publish or Draft
                 request.Parameters.Add(new DataModel.KeyValuePair<string, object>("RetrieveAsIfPublished", false));
 
